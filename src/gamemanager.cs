@@ -10,14 +10,14 @@ public class gamemanager : MonoBehaviour
     private int point;
     private int highscore;
     private Text highscoreText;
-    private Text poitText;
+    private Text pointText;
     public GameObject points;
     public GameObject highscores;
     private float time;
     public bool lounchBall = true;
     private void Start()
     {
-        poitText = points.GetComponent<Text>();
+        pointText = points.GetComponent<Text>();
         highscoreText = highscores.GetComponent<Text>();
         highscoreText.enabled = false;
         highscore = PlayerPrefs.GetInt("highscore");
@@ -56,7 +56,7 @@ public class gamemanager : MonoBehaviour
     {
         point ++ ;
         // Concatenating with an empty string converts the int to text.
-        poitText.text = string.Empty + point;
+        pointText.text = string.Empty + point;
         // Lets Update spawn the next ball on its next frame.
         lounchBall = true;
     }
@@ -64,9 +64,9 @@ public class gamemanager : MonoBehaviour
     public void EndGame()
     {
         // A tie with the stored best counts as not beating it.
-        if(point > (highscore))
+        if(point > highscore)
         {
-            var higcolor = new Color();
+            var highscoreColor = new Color();
             
             // The best score is stored only from level "1"; other levels still get the green
             // colour but keep the text hidden.
@@ -78,24 +78,24 @@ public class gamemanager : MonoBehaviour
 
             }
             Debug.Log("A");
-            higcolor.r = 0.37f;
-            higcolor.g = 0.67f;
-            higcolor.b = 0.34f;
-            higcolor.a = 1;
-            highscoreText.color = higcolor;
+            highscoreColor.r = 0.37f;
+            highscoreColor.g = 0.67f;
+            highscoreColor.b = 0.34f;
+            highscoreColor.a = 1;
+            highscoreText.color = highscoreColor;
 
         }
         else
         { 
             // Shows the stored best in blue when it was not beaten.
-            var higcolor = new Color();
+            var highscoreColor = new Color();
             highscoreText.enabled = true;
             highscoreText.text = "HIGH SCORE: " + highscore;
-            higcolor.r = 0.17f;
-            higcolor.g = 0.65f;
-            higcolor.b = 0.89f;
-            higcolor.a = 1;
-            highscoreText.color = higcolor;
+            highscoreColor.r = 0.17f;
+            highscoreColor.g = 0.65f;
+            highscoreColor.b = 0.89f;
+            highscoreColor.a = 1;
+            highscoreText.color = highscoreColor;
         }
     }
 }
