@@ -55,8 +55,7 @@ public class gamemanager : MonoBehaviour
     public void pointCounts()
     {
         point ++ ;
-        // Concatenating with an empty string converts the int to text.
-        pointText.text = string.Empty + point;
+        pointText.text = point.ToString();
         // Lets Update spawn the next ball on its next frame.
         lounchBall = true;
     }
